@@ -130,8 +130,9 @@ public class TilePressedScript : MonoBehaviour {
 		}
 
 		//END GAME CHECK
-		if (isEnd) {
+		if (isEnd && !pressed) {
 			if (transform.position.y<-3.0f){
+				pressed = true;
 				theStage.isLostLevel = false;
 				SoundEffectsHelper.Instance.MakePianoSound ("7");
 
