@@ -119,7 +119,7 @@ public class TilePressedScript : MonoBehaviour {
 		//GOES OUT SCREEN CHECK
 		if (!isWhite && !isEnd) {
 			if (transform.position.y<-5.5f && !pressed){
-
+				pressed = true;
 				GlobalScript.Instance.setGameOverPos(transform.position);
 				ShowGameOver();
 				// Moves the rows back so the missed tile shows at about y = -3.75; a tile at -5.6

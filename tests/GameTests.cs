@@ -32,6 +32,7 @@ public class GameTests {
 		Tap(false, 1);
 		Assert.Equal(1, Boxes());
 		Assert.Equal(-3.75f, missed.transform.position.y, 3);
+		Tap();
 		Tap(false, 1);
 		Assert.Equal(1, stage.score);
 	}
