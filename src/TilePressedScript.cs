@@ -106,7 +106,7 @@ public class TilePressedScript : MonoBehaviour {
 		Transform gameOverBox = GlobalScript.Instance.gameOverInterfacePrefab;
 		Instantiate (gameOverBox);
 		
-		Transform newBtn = (Transform)Instantiate (tombolWrong);
+		Transform newBtn = Instantiate (tombolWrong);
 		newBtn.transform.parent = theStage.tombolContainer.transform;
 		newBtn.position = GlobalScript.Instance.getGameOverPos ();
 		
