@@ -103,8 +103,7 @@ public class TilePressedScript : MonoBehaviour {
 
 		GlobalScript.Instance.hideFlurryBanner ();
 
-		Transform gameOverBox = GlobalScript.Instance.gameOverInterfacePrefab;
-		Instantiate (gameOverBox);
+		Instantiate (GlobalScript.Instance.gameOverInterfacePrefab);
 		
 		Transform newBtn = Instantiate (tombolWrong);
 		newBtn.transform.parent = theStage.tombolContainer.transform;
@@ -136,8 +135,7 @@ public class TilePressedScript : MonoBehaviour {
 				theStage.isLostLevel = false;
 				SoundEffectsHelper.Instance.MakePianoSound ("7");
 
-				Transform gameOverBox = GlobalScript.Instance.gameOverInterfacePrefab;
-				Instantiate (gameOverBox);
+				Instantiate (GlobalScript.Instance.gameOverInterfacePrefab);
 			} 
 		}
 		
